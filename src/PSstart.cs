@@ -71,11 +71,12 @@ namespace PowerShellScriptOMatic
                    foreach (QualifierData qualifier in wmiClass.Qualifiers)
                    {
                        // A class that carries both the dynamic and the static qualifier is added
-                       // and counted twice.
+                       // and counted once.
                        if (qualifier.Name.Equals("dynamic")||qualifier.Name.Equals("static"))
                        {
                            cb_wmiClass.Items.Add(wmiClass["__CLASS"].ToString());
                            intClassCount++;//Add one to the count                         
+                           break;
                        }
                    }
                }
@@ -206,9 +207,8 @@ namespace PowerShellScriptOMatic
               tb_computerName.Visible = false;
               btn_loadFromFile.Visible = false;
 
-              // The Param block is put in front of the existing script text, so $computer from the
-              // parameter is then set again by the line already in the script. Each click while
-              // checked adds another header.
+              // The Param block is put in front of the base script without its $computer line, so
+              // $computer from the parameter reaches Get-WmiObject and each check gives one header.
               tb_scriptTxt.Text = "Param(" + Environment.NewLine +
                     "      $computer," + Environment.NewLine +
                     "      [switch]$help" + Environment.NewLine +                    
@@ -221,7 +221,8 @@ namespace PowerShellScriptOMatic
                   "exit"+ Environment.NewLine +
                   "}" + Environment.NewLine + Environment.NewLine +
                     "If($help) { \"Obtaining help...\" ; FunHelp } " + Environment.NewLine +
-                    tb_scriptTxt.Text;
+                    "$namespace = \"" + cb_wmiNS.Text + "\" " + Environment.NewLine +
+                    "Get-WmiObject -class " + cb_wmiClass.Text + " -computername $computer -namespace $namespace";
                    
             }
            else
