@@ -72,6 +72,7 @@ namespace System.Management
     {
         readonly string nameSpace;
         readonly string className;
+        internal string[] definition;
         public ObjectGetOptions Options = new ObjectGetOptions();
 
         public ManagementClass(ManagementScope scope, ManagementPath path, ObjectGetOptions options)
@@ -88,9 +89,15 @@ namespace System.Management
             className = local.Substring(local.LastIndexOf(':') + 1);
         }
 
+        // The class's repository line: handed in by the searcher, else looked up once.
+        string[] Definition
+        {
+            get { return definition ?? (definition = Repository.Class(nameSpace, className)); }
+        }
+
         public List<QualifierData> Qualifiers
         {
-            get { return Repository.Field(Repository.Class(nameSpace, className), 2).Select(q => new QualifierData { Name = q }).ToList(); }
+            get { return Repository.Field(Definition, 2).Select(q => new QualifierData { Name = q }).ToList(); }
         }
 
         public PropertyDataCollection Properties
@@ -98,7 +105,7 @@ namespace System.Management
             get
             {
                 PropertyDataCollection properties = new PropertyDataCollection();
-                properties.AddRange(Repository.Field(Repository.Class(nameSpace, className), 3).Select(p => new PropertyData { Name = p }));
+                properties.AddRange(Repository.Field(Definition, 3).Select(p => new PropertyData { Name = p }));
                 return properties;
             }
         }
@@ -136,7 +143,7 @@ namespace System.Management
             string nameSpace = Repository.Namespace(scope.Namespace);
             return Repository.Lines()
                 .Where(l => l[0].Equals(nameSpace, StringComparison.OrdinalIgnoreCase))
-                .Select(l => new ManagementClass(scope, new ManagementPath(l[1]), null) { ["__CLASS"] = l[1] }).ToList();
+                .Select(l => new ManagementClass(scope, new ManagementPath(l[1]), null) { definition = l, ["__CLASS"] = l[1] }).ToList();
         }
     }
 
@@ -162,7 +169,8 @@ namespace System.Management
         // Every namespace that a line names, with each namespace above it.
         internal static IEnumerable<string> Namespaces()
         {
-            return Lines().SelectMany(l => l[0].Split('\\').Select((s, i) => string.Join("\\", l[0].Split('\\').Take(i + 1))));
+            return Lines().Select(l => l[0].Split('\\'))
+                .SelectMany(parts => parts.Select((part, i) => string.Join("\\", parts.Take(i + 1))));
         }
 
         internal static string Namespace(string nameSpace)
