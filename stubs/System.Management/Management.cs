@@ -182,7 +182,8 @@ namespace System.Management
 
         internal static string[] Class(string nameSpace, string className)
         {
-            string[] line = Lines().FirstOrDefault(l => l[0].Equals(Namespace(nameSpace), StringComparison.OrdinalIgnoreCase)
+            Namespace(nameSpace);
+            string[] line = Lines().FirstOrDefault(l => l[0].Equals(nameSpace, StringComparison.OrdinalIgnoreCase)
                                                       && l[1].Equals(className, StringComparison.OrdinalIgnoreCase));
             if (line == null)
                 throw new ArgumentException("Invalid class " + className + " in namespace " + nameSpace);
