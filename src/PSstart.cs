@@ -104,9 +104,10 @@ namespace PowerShellScriptOMatic
             if (displayClassPropertiesToolStripMenuItem.Checked)
            {
                txt_ClassProperties.Clear();
-                //get the remote namespace and class 
+                //get the namespace and class from the first target computer, or the local one
+                string classTarget = tb_computerName.Text.Split(',')[0].Trim();
                 ManagementClass mClass = new ManagementClass(
-                   @"\\" + formattedTarget + @"\" + cb_wmiNS.Text + ":" + cb_wmiClass.Text);
+                   @"\\" + (classTarget.Length > 0 ? classTarget : ".") + @"\" + cb_wmiNS.Text + ":" + cb_wmiClass.Text);
 
                //request amended qualifiers
                    mClass.Options.UseAmendedQualifiers = true;
@@ -130,9 +131,8 @@ namespace PowerShellScriptOMatic
             openFileDialog1.Filter = "txt files (*.txt)|*.txt"+"|All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
-            // The dialog result is not checked; on Cancel, OpenFile throws and the empty catch
-            // leaves the computer list unchanged.
-            openFileDialog1.ShowDialog();
+            // On Cancel the computer list stays as it is.
+            if (openFileDialog1.ShowDialog() == DialogResult.Cancel) return;
 
             try 
             {
@@ -141,10 +141,12 @@ namespace PowerShellScriptOMatic
                 // The whole file is read as is, so names in it must be comma separated to work
                 // with the quoting above.
                 tb_computerName.Text = srdr.ReadToEnd().ToString();
+                srdr.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Load From File");
             }
         }
 
@@ -241,9 +243,8 @@ namespace PowerShellScriptOMatic
         {
              saveFileDialog1.InitialDirectory = "c:\\";
              saveFileDialog1.Title = "Save Script";
-             // On Cancel the dialog keeps its last file name, which may be empty; the empty catch
-             // hides the resulting write error.
-             saveFileDialog1.ShowDialog();
+             // On Cancel nothing is written; a write error is shown.
+             if (saveFileDialog1.ShowDialog() == DialogResult.Cancel) return;
 
              try 
              {
@@ -252,7 +253,7 @@ namespace PowerShellScriptOMatic
                    File.WriteAllText(file, tb_scriptTxt.Text);
 
              }
-             catch { }
+             catch (Exception ex) { MessageBox.Show(ex.Message, "Save Script"); }
         }
 
         private void btn_clear_Click(object sender, EventArgs e)
@@ -289,9 +290,10 @@ namespace PowerShellScriptOMatic
             if (displayClassPropertiesToolStripMenuItem.Checked)
             {
                 txt_ClassProperties.Clear();
-                //get the remote namespace and class 
+                //get the namespace and class from the first target computer, or the local one
+                string classTarget = tb_computerName.Text.Split(',')[0].Trim();
                 ManagementClass mClass = new ManagementClass(
-                   @"\\" + formattedTarget + @"\" + cb_wmiNS.Text + ":" + cb_wmiClass.Text);
+                   @"\\" + (classTarget.Length > 0 ? classTarget : ".") + @"\" + cb_wmiNS.Text + ":" + cb_wmiClass.Text);
 
                 mClass.Options.UseAmendedQualifiers = true;
                 
@@ -413,17 +415,19 @@ namespace PowerShellScriptOMatic
             openFileDialog1.Filter = "txt files (*.txt)|*.txt" + "|All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() == DialogResult.Cancel) return;
 
             try
             {
                 Stream fileStream = openFileDialog1.OpenFile();
                 StreamReader srdr = new StreamReader(fileStream);
                 tb_scriptTxt.Text = srdr.ReadToEnd().ToString();
+                srdr.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "OpenScript");
             }
          
         }
@@ -432,7 +436,7 @@ namespace PowerShellScriptOMatic
         {
             saveFileDialog1.InitialDirectory = "c:\\";
             saveFileDialog1.Title = "Save Script";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() == DialogResult.Cancel) return;
 
             try
             {
@@ -441,7 +445,7 @@ namespace PowerShellScriptOMatic
                 File.WriteAllText(file,tb_scriptTxt.Text);
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Save Script"); }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

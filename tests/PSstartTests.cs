@@ -143,9 +143,16 @@ namespace PowerShellScriptOMatic.Tests
             Click("displayClassPropertiesToolStripMenuItem");
             Assert.True(Get<TextBox>("txt_ClassProperties").Visible);
 
+            string properties = string.Join(NL, "BuildNumber", "Caption", "Manufacturer", "Name", "ReleaseDate", "SerialNumber", "SMBIOSBIOSVersion", "Version") + NL;
+            Get<TextBox>("tb_computerName").Text = "a,b";
             Pick(@"root\cimv2", "Win32_BIOS");
-            Assert.Equal(string.Join(NL, "BuildNumber", "Caption", "Manufacturer", "Name", "ReleaseDate", "SerialNumber", "SMBIOSBIOSVersion", "Version") + NL,
-                         Get<TextBox>("txt_ClassProperties").Text);
+            Assert.Equal(properties, Get<TextBox>("txt_ClassProperties").Text);
+
+            // An empty computer name reads the class from the local computer.
+            Get<TextBox>("tb_computerName").Text = "";
+            Get<TextBox>("txt_ClassProperties").Clear();
+            Click("btn_refresh");
+            Assert.Equal(properties, Get<TextBox>("txt_ClassProperties").Text);
 
             Click("displayClassPropertiesToolStripMenuItem");
             Assert.False(Get<TextBox>("txt_ClassProperties").Visible);
@@ -174,6 +181,11 @@ namespace PowerShellScriptOMatic.Tests
             AnswerFile(file, "Open");
             Click("btn_loadFromFile");
             Assert.Equal("alpha,beta", Get<TextBox>("tb_computerName").Text);
+
+            Get<TextBox>("tb_computerName").Text = "gamma";
+            AnswerFile(file, "Cancel");
+            Click("btn_loadFromFile");
+            Assert.Equal("gamma", Get<TextBox>("tb_computerName").Text);
         }
 
         [Fact]
@@ -213,10 +225,25 @@ namespace PowerShellScriptOMatic.Tests
             Click("saveToolStripMenuItem");
             Assert.Equal(Script, File.ReadAllText(savedAs));
 
+            // Cancel writes nothing, also not to the file saved last.
+            string script = Script;
+            Click("btn_clear");
+            foreach (string button in new[] { "btn_save", "saveToolStripMenuItem" })
+            {
+                AnswerFile(savedAs, "Cancel");
+                Click(button);
+                Assert.Equal(script, File.ReadAllText(savedAs));
+            }
+
             File.WriteAllText(opened, "Get-Date");
             AnswerFile(opened, "Open");
             Click("openScriptToolStripMenuItem");
             Assert.Equal("Get-Date", Script);
+
+            Get<TextBox>("tb_scriptTxt").Text = "Get-Process";
+            AnswerFile(opened, "Cancel");
+            Click("openScriptToolStripMenuItem");
+            Assert.Equal("Get-Process", Script);
         }
 
         [Fact]

@@ -81,9 +81,13 @@ namespace System.Management
             className = path.ClassName;
         }
 
-        // path: \\computer\namespace:Class; every computer answers from the same repository.
+        // path: \\computer\namespace:Class; the computer is "." or a host name, and every computer
+        // answers from the same repository.
         public ManagementClass(string path)
         {
+            string computer = path.Substring(2, path.IndexOf('\\', 2) - 2);
+            if (computer != "." && Uri.CheckHostName(computer) == UriHostNameType.Unknown)
+                throw new ArgumentException("Invalid object path " + path);
             string local = path.Substring(path.IndexOf('\\', 2) + 1);
             nameSpace = local.Substring(0, local.LastIndexOf(':'));
             className = local.Substring(local.LastIndexOf(':') + 1);
