@@ -85,10 +85,11 @@ namespace System.Management
         // answers from the same repository.
         public ManagementClass(string path)
         {
-            string computer = path.Substring(2, path.IndexOf('\\', 2) - 2);
+            int slash = path.IndexOf('\\', 2);
+            string computer = path.Substring(2, slash - 2);
             if (computer != "." && Uri.CheckHostName(computer) == UriHostNameType.Unknown)
                 throw new ArgumentException("Invalid object path " + path);
-            string local = path.Substring(path.IndexOf('\\', 2) + 1);
+            string local = path.Substring(slash + 1);
             nameSpace = local.Substring(0, local.LastIndexOf(':'));
             className = local.Substring(local.LastIndexOf(':') + 1);
         }
