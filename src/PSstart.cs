@@ -140,7 +140,7 @@ namespace PowerShellScriptOMatic
                 StreamReader srdr = new StreamReader(fileStream);
                 // The whole file is read as is, so names in it must be comma separated to work
                 // with the quoting above.
-                tb_computerName.Text = srdr.ReadToEnd().ToString();
+                tb_computerName.Text = srdr.ReadToEnd();
                 srdr.Close();
 
             }
@@ -249,7 +249,7 @@ namespace PowerShellScriptOMatic
              try 
              {
 
-                   string file = saveFileDialog1.FileName.ToString();
+                   string file = saveFileDialog1.FileName;
                    File.WriteAllText(file, tb_scriptTxt.Text);
 
              }
@@ -421,7 +421,7 @@ namespace PowerShellScriptOMatic
             {
                 Stream fileStream = openFileDialog1.OpenFile();
                 StreamReader srdr = new StreamReader(fileStream);
-                tb_scriptTxt.Text = srdr.ReadToEnd().ToString();
+                tb_scriptTxt.Text = srdr.ReadToEnd();
                 srdr.Close();
 
             }
@@ -441,7 +441,7 @@ namespace PowerShellScriptOMatic
             try
             {
 
-                string file = saveFileDialog1.FileName.ToString();
+                string file = saveFileDialog1.FileName;
                 File.WriteAllText(file,tb_scriptTxt.Text);
 
             }
