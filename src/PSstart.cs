@@ -112,11 +112,8 @@ namespace PowerShellScriptOMatic
                //request amended qualifiers
                    mClass.Options.UseAmendedQualifiers = true;
 
-               //create the collection from all properties of the selected class
-                PropertyDataCollection properties = mClass.Properties;
-             
                //add each selected class property to the class property textbox
-                foreach (PropertyData curProperty in properties)
+                foreach (PropertyData curProperty in mClass.Properties)
                 {
                     // Text is appended one name at a time, so each property leaves the box ending
                     // in a newline.
@@ -136,8 +133,7 @@ namespace PowerShellScriptOMatic
 
             try 
             {
-                Stream fileStream = openFileDialog1.OpenFile();               
-                StreamReader srdr = new StreamReader(fileStream);
+                StreamReader srdr = new StreamReader(openFileDialog1.OpenFile());
                 // The whole file is read as is, so names in it must be comma separated to work
                 // with the quoting above.
                 tb_computerName.Text = srdr.ReadToEnd();
@@ -157,10 +153,8 @@ namespace PowerShellScriptOMatic
             // The file is written under the unescaped name; GetTempFileName has already made the
             // file without the .ps1 extension.
             File.WriteAllText(filename, tb_scriptTxt.Text);
-            string parameters = null;
             //Replace spaces with  "` "
-            string pattern = "\\s+";
-            Regex r = new Regex(pattern);
+            Regex r = new Regex("\\s+");
             // Every run of whitespace in the temp path becomes a backtick and a space, so
             // Powershell.exe reads a path with spaces as one argument. This must come after
             // WriteAllText, which needs the real path.
@@ -173,13 +167,11 @@ namespace PowerShellScriptOMatic
                 // the script's Param block.
                 if (runWithProfileToolStripMenuItem.Checked)
                 {
-                    parameters = tb_params.Text;
-                    System.Diagnostics.Process.Start("Powershell.exe", "-noexit " + filename + " " + parameters);
+                    System.Diagnostics.Process.Start("Powershell.exe", "-noexit " + filename + " " + tb_params.Text);
                 }
                 else
                 {
-                    parameters = tb_params.Text; 
-                    System.Diagnostics.Process.Start("Powershell.exe", "-noexit -noprofile " + filename + " "+ parameters);
+                    System.Diagnostics.Process.Start("Powershell.exe", "-noexit -noprofile " + filename + " "+ tb_params.Text);
                 }
             }
 
@@ -249,8 +241,7 @@ namespace PowerShellScriptOMatic
              try 
              {
 
-                   string file = saveFileDialog1.FileName;
-                   File.WriteAllText(file, tb_scriptTxt.Text);
+                   File.WriteAllText(saveFileDialog1.FileName, tb_scriptTxt.Text);
 
              }
              catch (Exception ex) { MessageBox.Show(ex.Message, "Save Script"); }
@@ -297,12 +288,9 @@ namespace PowerShellScriptOMatic
 
                 mClass.Options.UseAmendedQualifiers = true;
                 
-                   //create the collection from all properties of the selected class
-                PropertyDataCollection properties = mClass.Properties;
-
                 //add each class property to the class property textbox
 
-                foreach (PropertyData curProperty in properties)
+                foreach (PropertyData curProperty in mClass.Properties)
                 {
                     txt_ClassProperties.Text += curProperty.Name+Environment.NewLine;
                 }
@@ -331,21 +319,18 @@ namespace PowerShellScriptOMatic
             tempFileName = tempFileName+".txt";
             TempFile = tempFileName;
 
-            string pattern = "\\s+";
-            Regex rgx = new Regex(pattern);
+            Regex rgx = new Regex("\\s+");
             // The stored TempFile keeps the real path for Notepad, while the script text gets the
             // backtick-escaped path so a space in the temp folder does not split the Out-File
             // argument.
             tempFileName = rgx.Replace(tempFileName, "` "); 
 
-            string newTxt;
             // The pipe sits at the end of the prior text, so these items only work once a base
             // script is present; each click appends another stage.
-            newTxt = tb_scriptTxt.Text + " | " + Environment.NewLine +
+            tb_scriptTxt.Text = tb_scriptTxt.Text + " | " + Environment.NewLine +
                      "Out-File -append -filepath " + tempFileName + Environment.NewLine +
                      "\"Output Sent to: "+Environment.NewLine+tempFileName+Environment.NewLine+
                      "Use the Open Temp File button to view output\" "; 
-            tb_scriptTxt.Text = newTxt;
         }
 
         private void xmlFileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -356,18 +341,15 @@ namespace PowerShellScriptOMatic
             tempFileName = tempFileName + ".xml";
             TempFile = tempFileName;
           
-            string pattern = "\\s+";
-            Regex rgx = new Regex(pattern);
+            Regex rgx = new Regex("\\s+");
             // The escaped path goes into the script and TempFile keeps the unescaped one; the
             // order of these two assignments matters.
             tempFileName = rgx.Replace(tempFileName, "` "); 
 
-            string newTxt;
-            newTxt = tb_scriptTxt.Text + " | " + Environment.NewLine +
+            tb_scriptTxt.Text = tb_scriptTxt.Text + " | " + Environment.NewLine +
                      "Export-Clixml -path " + tempFileName + Environment.NewLine +
                      "\"Output Sent to: " + Environment.NewLine + tempFileName + Environment.NewLine +
                      "Use the Open Temp File button to view output\" "; 
-            tb_scriptTxt.Text = newTxt;
         }
 
         private void csvFileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -377,18 +359,15 @@ namespace PowerShellScriptOMatic
             tempFileName = tempFileName + ".csv";
             TempFile = tempFileName;
             
-            string pattern = "\\s+";
-            Regex rgx = new Regex(pattern);
+            Regex rgx = new Regex("\\s+");
             // The escaped path goes into the script and TempFile keeps the unescaped one; the
             // order of these two assignments matters.
             tempFileName = rgx.Replace(tempFileName, "` "); 
 
-            string newTxt;
-            newTxt = tb_scriptTxt.Text + " | " + Environment.NewLine +
+            tb_scriptTxt.Text = tb_scriptTxt.Text + " | " + Environment.NewLine +
                      "Export-Csv -path " + tempFileName + Environment.NewLine +
                      "\"Output Sent to: " + Environment.NewLine + tempFileName + Environment.NewLine +
                      "Use the Open Temp File button to view output\" "; 
-            tb_scriptTxt.Text = newTxt;
         }
 
         private void useToolStripMenuItem_Click(object sender, EventArgs e)
@@ -419,8 +398,7 @@ namespace PowerShellScriptOMatic
 
             try
             {
-                Stream fileStream = openFileDialog1.OpenFile();
-                StreamReader srdr = new StreamReader(fileStream);
+                StreamReader srdr = new StreamReader(openFileDialog1.OpenFile());
                 tb_scriptTxt.Text = srdr.ReadToEnd();
                 srdr.Close();
 
@@ -441,8 +419,7 @@ namespace PowerShellScriptOMatic
             try
             {
 
-                string file = saveFileDialog1.FileName;
-                File.WriteAllText(file,tb_scriptTxt.Text);
+                File.WriteAllText(saveFileDialog1.FileName,tb_scriptTxt.Text);
 
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "Save Script"); }
