@@ -154,11 +154,11 @@ namespace PowerShellScriptOMatic
             // file without the .ps1 extension.
             File.WriteAllText(filename, tb_scriptTxt.Text);
             //Replace spaces with  "` "
-            Regex r = new Regex("\\s+");
+            Regex rgx = new Regex("\\s+");
             // Every run of whitespace in the temp path becomes a backtick and a space, so
             // Powershell.exe reads a path with spaces as one argument. This must come after
             // WriteAllText, which needs the real path.
-            filename = r.Replace(filename, "` "); 
+            filename = rgx.Replace(filename, "` "); 
 
             //Run the script
             if (runWithParametersToolStripMenuItem.Checked)
